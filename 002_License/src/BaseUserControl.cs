@@ -335,6 +335,65 @@ namespace License
         }
 
         /// <summary>
+        /// 打印Word文书
+        /// </summary>
+        private static void PrintWord(string strTemplateName, string strDestFile, string[] strData)
+        {
+            string strWordFile = System.Windows.Forms.Application.StartupPath + "\\模板\\" + strTemplateName;
+            if (!File.Exists(strWordFile))
+            {
+                MessageBox.Show("文书模板未找到。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            //创建Word对象
+            _Word.Application objWord = new _Word.Application();
+            _Word.Document objDoc = null;
+            try
+            {
+                objWord.Visible = false;
+                object oFileName = strWordFile;
+                objDoc = objWord.Documents.Open(ref oFileName);
+                //赋值
+                for (int j = 0; j < strData.Length; j++)
+                {
+                    // Null entries are skipped. Each other entry has the form "bookmark^text" and
+                    // puts the text into the template's bookmark of that name.
+                    if (strData[j] == null) continue;
+                    string[] strTmp = strData[j].Split('^');
+                    object oBookmark = strTmp[0];
+                    objDoc.Bookmarks.Item(ref oBookmark).Range.Text = strTmp[1];
+                }
+                //如果没有指定路径则直接打印
+                if (strDestFile == "")
+                    objDoc.PrintOut();
+                else
+                {
+                    object oDestFile = strDestFile;
+                    objDoc.SaveAs(ref oDestFile);
+                }
+            }
+            catch (Exception e)
+            {
+                string strErr = "打印执法文书，请安装微软原版Office2007或Office2010！\r\n" +
+                                "注意事项：（1）绝对不要安装金山WPS！否则只有重装操作系统才能修复！\r\n" +
+                                "（2）也不要安装网上的精简版或Ghost版Office，这都是“阉割”后的版本，缺少系统运行必要组件。\r\n" +
+                                "（3）安装微软原版Office2007或Office2010的过程中，请选择自定义安装。其中“Word”、“Excel”两个组件必须安装，并且确保“Office工具”组件被设为“从本机运行全部程序”，其他组件取默认设置即可。\r\n" +
+                                "（4）安装完重新启动电脑即可生效。\r\n";
+                MessageBox.Show(strErr + "其他信息：" + e.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // The template is closed without saving, whether the fill succeeded or failed.
+                if (objDoc != null)
+                {
+                    object oSaveChanges = false;
+                    objDoc.Close(ref oSaveChanges);
+                }
+                objWord.Quit();
+            }
+        }
+
+        /// <summary>
         /// 初始化备注栏右键菜单
         /// </summary>
         /// <param name="menu"></param>

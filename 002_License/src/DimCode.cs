@@ -1,7 +1,7 @@
 using com.google.zxing;
 using System.Drawing;
 
-namespace License
+namespace Common
 {
     public static class DimCode
     {

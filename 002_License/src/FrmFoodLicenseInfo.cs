@@ -459,7 +459,7 @@ namespace License
 
             // One fixed file is overwritten on each print and shared by the original and the
             // duplicate.
-            string m_QRCodeFileName = Application.StartupPath + "\\" + "FoodQRCode4Print.png";
+            string m_QRCodeFileName = System.IO.Path.Combine(Application.StartupPath, "FoodQRCode4Print.png");
             Image img = Common.DimCode.Text2Bitmap(dr.二维码);
             img.Save(m_QRCodeFileName, ImageFormat.Png);
             s[14] = "10^D^picPhoto," + m_QRCodeFileName + ",114,114";
@@ -506,7 +506,7 @@ namespace License
             s[12] = "12^F^" + dr.签发人;
             s[13] = "13^E^" + dr.签发日期.Year + "    " + dr.签发日期.Month + "    " + dr.签发日期.Day;
 
-            string m_QRCodeFileName = Application.StartupPath + "\\" + "FoodQRCode4Print.png";
+            string m_QRCodeFileName = System.IO.Path.Combine(Application.StartupPath, "FoodQRCode4Print.png");
             Image img = Common.DimCode.Text2Bitmap(dr.二维码);
             img.Save(m_QRCodeFileName, ImageFormat.Png);
             // The duplicate places the QR code at 110×110, against 114×114 on the original.

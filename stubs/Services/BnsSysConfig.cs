@@ -1,0 +1,46 @@
+// Stand-in for the system configuration web service behind BLL (its server can't be had here), run
+// in process. It keeps the configuration and the operation log as SysConfig.xml in its data folder;
+// until the first save it reads the seed shipped from stubs/data (copied as seed/SysConfig.xml).
+using System;
+using System.Data;
+using System.IO;
+
+namespace BLL.WebService
+{
+    public class BnsSysConfig
+    {
+        /// <summary>
+        /// The folder that holds the stored configuration and log.
+        /// </summary>
+        public string DataFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+
+        public SysConfig GetSysConfig()
+        {
+            SysConfig ds = new SysConfig();
+            string file = Path.Combine(DataFolder, "SysConfig.xml");
+            ds.ReadXml(File.Exists(file) ? file : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed", "SysConfig.xml"), XmlReadMode.IgnoreSchema);
+            ds.AcceptChanges();
+            return ds;
+        }
+
+        /// <summary>
+        /// Appends the log rows to the store; "OK", or the error's text.
+        /// </summary>
+        public string SaveLogs(SysConfig.操作日志DataTable log)
+        {
+            try
+            {
+                SysConfig ds = GetSysConfig();
+                ds.操作日志.Merge(log);
+                ds.AcceptChanges();
+                Directory.CreateDirectory(DataFolder);
+                ds.WriteXml(Path.Combine(DataFolder, "SysConfig.xml"));
+                return "OK";
+            }
+            catch (Exception e)
+            {
+                return e.Message;
+            }
+        }
+    }
+}

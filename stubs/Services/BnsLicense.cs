@@ -2,7 +2,6 @@
 // It keeps the licences as License.xml in its data folder; until the first save it reads the seed
 // shipped from stubs/data (copied beside the program as seed/License.xml).
 using System;
-using System.Data;
 using System.IO;
 
 namespace BLL.LicService
@@ -16,11 +15,7 @@ namespace BLL.LicService
 
         public License GetFoodLicenses()
         {
-            License ds = new License();
-            string file = Path.Combine(DataFolder, "License.xml");
-            ds.ReadXml(File.Exists(file) ? file : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed", "License.xml"), XmlReadMode.IgnoreSchema);
-            ds.AcceptChanges();
-            return ds;
+            return XmlStore.Load<License>(DataFolder, "License.xml");
         }
 
         /// <summary>
@@ -28,19 +23,7 @@ namespace BLL.LicService
         /// </summary>
         public string SaveFoodLicenses(License.食品经营许可证DataTable changes)
         {
-            try
-            {
-                License ds = GetFoodLicenses();
-                ds.食品经营许可证.Merge(changes);
-                ds.AcceptChanges();
-                Directory.CreateDirectory(DataFolder);
-                ds.WriteXml(Path.Combine(DataFolder, "License.xml"));
-                return "OK";
-            }
-            catch (Exception e)
-            {
-                return e.Message;
-            }
+            return XmlStore.Save<License>(DataFolder, "License.xml", ds => ds.食品经营许可证.Merge(changes));
         }
     }
 }

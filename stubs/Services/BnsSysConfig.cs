@@ -2,7 +2,6 @@
 // in process. It keeps the configuration and the operation log as SysConfig.xml in its data folder;
 // until the first save it reads the seed shipped from stubs/data (copied as seed/SysConfig.xml).
 using System;
-using System.Data;
 using System.IO;
 
 namespace BLL.WebService
@@ -16,11 +15,7 @@ namespace BLL.WebService
 
         public SysConfig GetSysConfig()
         {
-            SysConfig ds = new SysConfig();
-            string file = Path.Combine(DataFolder, "SysConfig.xml");
-            ds.ReadXml(File.Exists(file) ? file : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed", "SysConfig.xml"), XmlReadMode.IgnoreSchema);
-            ds.AcceptChanges();
-            return ds;
+            return XmlStore.Load<SysConfig>(DataFolder, "SysConfig.xml");
         }
 
         /// <summary>
@@ -28,19 +23,7 @@ namespace BLL.WebService
         /// </summary>
         public string SaveLogs(SysConfig.操作日志DataTable log)
         {
-            try
-            {
-                SysConfig ds = GetSysConfig();
-                ds.操作日志.Merge(log);
-                ds.AcceptChanges();
-                Directory.CreateDirectory(DataFolder);
-                ds.WriteXml(Path.Combine(DataFolder, "SysConfig.xml"));
-                return "OK";
-            }
-            catch (Exception e)
-            {
-                return e.Message;
-            }
+            return XmlStore.Save<SysConfig>(DataFolder, "SysConfig.xml", ds => ds.操作日志.Merge(log));
         }
     }
 }

@@ -317,12 +317,7 @@ namespace License
             }
             catch (Exception e)
             {
-                string strErr = "打印执法文书，请安装微软原版Office2007或Office2010！\r\n" +
-                                "注意事项：（1）绝对不要安装金山WPS！否则只有重装操作系统才能修复！\r\n" +
-                                "（2）也不要安装网上的精简版或Ghost版Office，这都是“阉割”后的版本，缺少系统运行必要组件。\r\n" +
-                                "（3）安装微软原版Office2007或Office2010的过程中，请选择自定义安装。其中“Word”、“Excel”两个组件必须安装，并且确保“Office工具”组件被设为“从本机运行全部程序”，其他组件取默认设置即可。\r\n" +
-                                "（4）安装完重新启动电脑即可生效。\r\n";
-                MessageBox.Show(strErr+"其他信息："+e.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowOfficeError(e);
             }
             finally
             {
@@ -374,12 +369,7 @@ namespace License
             }
             catch (Exception e)
             {
-                string strErr = "打印执法文书，请安装微软原版Office2007或Office2010！\r\n" +
-                                "注意事项：（1）绝对不要安装金山WPS！否则只有重装操作系统才能修复！\r\n" +
-                                "（2）也不要安装网上的精简版或Ghost版Office，这都是“阉割”后的版本，缺少系统运行必要组件。\r\n" +
-                                "（3）安装微软原版Office2007或Office2010的过程中，请选择自定义安装。其中“Word”、“Excel”两个组件必须安装，并且确保“Office工具”组件被设为“从本机运行全部程序”，其他组件取默认设置即可。\r\n" +
-                                "（4）安装完重新启动电脑即可生效。\r\n";
-                MessageBox.Show(strErr + "其他信息：" + e.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowOfficeError(e);
             }
             finally
             {
@@ -391,6 +381,19 @@ namespace License
                 }
                 objWord.Quit();
             }
+        }
+
+        /// <summary>
+        /// 提示Office未能完成打印或导出
+        /// </summary>
+        private static void ShowOfficeError(Exception e)
+        {
+            string strErr = "打印执法文书，请安装微软原版Office2007或Office2010！\r\n" +
+                            "注意事项：（1）绝对不要安装金山WPS！否则只有重装操作系统才能修复！\r\n" +
+                            "（2）也不要安装网上的精简版或Ghost版Office，这都是“阉割”后的版本，缺少系统运行必要组件。\r\n" +
+                            "（3）安装微软原版Office2007或Office2010的过程中，请选择自定义安装。其中“Word”、“Excel”两个组件必须安装，并且确保“Office工具”组件被设为“从本机运行全部程序”，其他组件取默认设置即可。\r\n" +
+                            "（4）安装完重新启动电脑即可生效。\r\n";
+            MessageBox.Show(strErr+"其他信息："+e.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>

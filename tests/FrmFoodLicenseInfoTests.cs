@@ -56,6 +56,14 @@ namespace Tests
             return new BnsSysConfig { DataFolder = store }.GetSysConfig().操作日志;
         }
 
+        /// <summary>The licence service can't write: its data folder would lie under a file.</summary>
+        private void BlockLicenceService()
+        {
+            string blocked = Path.Combine(store, "file");
+            File.WriteAllText(blocked, "");
+            LicenseInfo._BnsLicense = new BnsLicense { DataFolder = Path.Combine(blocked, "data") };
+        }
+
         /// <summary>Fills a new licence as a user does, with an own warehouse.</summary>
         private void Fill()
         {
@@ -245,9 +253,7 @@ namespace Tests
         {
             Open("1", "编辑", 已存编号);
             Assert.Equal(new[] { "保存成功！" }, Click("btnSave"));
-            string blocked = Path.Combine(store, "file");
-            File.WriteAllText(blocked, "");
-            LicenseInfo._BnsLicense = new BnsLicense { DataFolder = Path.Combine(blocked, "data") };
+            BlockLicenceService();
             Get<baseTextBox>("tbx经营者名称").Text = "改后的名称";
 
             string failure = Click("btnSave").Single();
@@ -260,9 +266,7 @@ namespace Tests
         public void 关闭_撤销未保存的修改()
         {
             Open("1", "编辑", 已存编号);
-            string blocked = Path.Combine(store, "file");
-            File.WriteAllText(blocked, "");
-            LicenseInfo._BnsLicense = new BnsLicense { DataFolder = Path.Combine(blocked, "data") };
+            BlockLicenceService();
             Get<baseTextBox>("tbx经营者名称").Text = "改后的名称";
             Click("btnSave");
             Assert.Equal("改后的名称", form.dr食品经营许可证.经营者名称);

@@ -109,6 +109,12 @@ namespace Tests
             Assert.Contains("<许可证编号>JY21101050000013</许可证编号>", (string)log["数据"]);
             Assert.True(Get<ToolStripButton>("btn打正本").Enabled);
             Assert.True(Get<ToolStripButton>("btn打副本").Enabled);
+
+            // A correction saved from the same form keeps the number already saved.
+            Get<baseTextBox>("tbx法定代表人").Text = "孙莉";
+            Assert.Equal(new[] { "保存成功！" }, Click("btnSave"));
+            Assert.Equal("JY21101050000013", row.许可证编号);
+            Assert.Equal("孙莉", Stored("JY21101050000013").法定代表人);
         }
 
         [Fact]

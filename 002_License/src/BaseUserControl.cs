@@ -178,8 +178,8 @@ namespace License
             }
             // The export keeps the template's file name on the desktop, so a second export of the
             // same template replaces the first.
-            PrintWord(strTemplateName, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\" + strTemplateName, strData);
-            MessageBox.Show("已导出到桌面！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (PrintWord(strTemplateName, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\" + strTemplateName, strData))
+                MessageBox.Show("已导出到桌面！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
@@ -202,25 +202,26 @@ namespace License
             }
             // The export keeps the template's file name on the desktop, so a second export of the
             // same template replaces the first.
-            PrintExcel(strTemplateName, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\" + strTemplateName, strData);
-            MessageBox.Show("已导出到桌面！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (PrintExcel(strTemplateName, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\" + strTemplateName, strData))
+                MessageBox.Show("已导出到桌面！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         /// <summary>
         /// 打印文书
         /// </summary>
-        private static void PrintExcel(string strTemplateName, string strDestFile, string[] strData)
+        private static bool PrintExcel(string strTemplateName, string strDestFile, string[] strData)
         {
             string strExcelFile = System.Windows.Forms.Application.StartupPath + "\\模板\\" + strTemplateName;
             if (!File.Exists(strExcelFile))
             {
                 MessageBox.Show("文书模板未找到。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                return false;
             }
-            //创建Excel对象
-            Microsoft.Office.Interop.Excel.Application objExcel = new Microsoft.Office.Interop.Excel.Application();
+            Microsoft.Office.Interop.Excel.Application objExcel = null;
             try
             {
+                //创建Excel对象
+                objExcel = new Microsoft.Office.Interop.Excel.Application();
                 //将excel文档打开可视化状态设为false（不显示）
                 objExcel.Visible = false;
                 objExcel.AlertBeforeOverwriting = false;
@@ -314,37 +315,43 @@ namespace License
                     objSheet.PrintOut(Type.Missing, Type.Missing, Type.Missing, false, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 else
                     objSheet.SaveAs(strDestFile, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                return true;
             }
             catch (Exception e)
             {
                 ShowOfficeError(e);
+                return false;
             }
             finally
             {
-                objExcel.Visible = false;
                 // Closing the workbooks before Quit releases the open file, whether the fill
-                // succeeded or failed.
-                objExcel.Workbooks.Close();
-                objExcel.Quit();
+                // succeeded or failed. Nothing is closed when Excel could not be created.
+                if (objExcel != null)
+                {
+                    objExcel.Visible = false;
+                    objExcel.Workbooks.Close();
+                    objExcel.Quit();
+                }
             }
         }
 
         /// <summary>
         /// 打印Word文书
         /// </summary>
-        private static void PrintWord(string strTemplateName, string strDestFile, string[] strData)
+        private static bool PrintWord(string strTemplateName, string strDestFile, string[] strData)
         {
             string strWordFile = System.Windows.Forms.Application.StartupPath + "\\模板\\" + strTemplateName;
             if (!File.Exists(strWordFile))
             {
                 MessageBox.Show("文书模板未找到。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                return false;
             }
-            //创建Word对象
-            _Word.Application objWord = new _Word.Application();
+            _Word.Application objWord = null;
             _Word.Document objDoc = null;
             try
             {
+                //创建Word对象
+                objWord = new _Word.Application();
                 objWord.Visible = false;
                 object oFileName = strWordFile;
                 objDoc = objWord.Documents.Open(ref oFileName);
@@ -366,10 +373,12 @@ namespace License
                     object oDestFile = strDestFile;
                     objDoc.SaveAs(ref oDestFile);
                 }
+                return true;
             }
             catch (Exception e)
             {
                 ShowOfficeError(e);
+                return false;
             }
             finally
             {
@@ -379,7 +388,7 @@ namespace License
                     object oSaveChanges = false;
                     objDoc.Close(ref oSaveChanges);
                 }
-                objWord.Quit();
+                if (objWord != null) objWord.Quit();
             }
         }
 

@@ -141,9 +141,10 @@ namespace License
                 switch (LicenseManage)
                 {
                     case 许可证管理.添加:
-                        // Only a new licence gets a number, derived from the selected 主体业态 code.
-                        // All other operations keep the existing number.
-                        dr食品经营许可证.许可证编号 = LicenseInfo.GetFoodLicenseNo((cbb主体业态.SelectedValue).ToString());
+                        // Only a new licence that is not saved yet gets a number, derived from the
+                        // selected 主体业态 code. A saved one, and all other operations, keep the number.
+                        if (dr食品经营许可证.RowState == DataRowState.Added)
+                            dr食品经营许可证.许可证编号 = LicenseInfo.GetFoodLicenseNo((cbb主体业态.SelectedValue).ToString());
                         break;
                     case 许可证管理.变更:
                         this.dtp签发日期.Value = DateTime.Now;
@@ -220,6 +221,8 @@ namespace License
                 // Changes are accepted only after the service answers "OK". On any failure they
                 // stay pending, and closing the form discards them through RejectChanges.
                 LicenseInfo._license.食品经营许可证.AcceptChanges();
+                this.btn打正本.Enabled = true;
+                this.btn打副本.Enabled = true;
 
                 #region 写操作日志
 
@@ -234,11 +237,6 @@ namespace License
                 }
 
                 #endregion
-
-                // If log writing fails, the record is already saved and accepted, but these
-                // buttons stay disabled.
-                this.btn打正本.Enabled = true;
-                this.btn打副本.Enabled = true;
 
                 MessageBox.Show("保存成功！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -462,6 +460,7 @@ namespace License
             string m_QRCodeFileName = System.IO.Path.Combine(Application.StartupPath, "FoodQRCode4Print.png");
             Image img = Common.DimCode.Text2Bitmap(dr.二维码);
             img.Save(m_QRCodeFileName, ImageFormat.Png);
+            img.Dispose();
             s[14] = "10^D^picPhoto," + m_QRCodeFileName + ",114,114";
 
             return s;
@@ -509,6 +508,7 @@ namespace License
             string m_QRCodeFileName = System.IO.Path.Combine(Application.StartupPath, "FoodQRCode4Print.png");
             Image img = Common.DimCode.Text2Bitmap(dr.二维码);
             img.Save(m_QRCodeFileName, ImageFormat.Png);
+            img.Dispose();
             // The duplicate places the QR code at 110×110, against 114×114 on the original.
             s[14] = "13^D^picPhoto," + m_QRCodeFileName + ",110,110";
 

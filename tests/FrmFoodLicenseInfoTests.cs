@@ -250,7 +250,7 @@ namespace Tests
                 File.Delete(qr);
 
                 form.dr食品经营许可证.外设仓库类别 = "无外设仓库";
-                Assert.Equal("6^C^示范区建设路1号一层", FrmFoodLicenseInfo.BuildPrintData2(form.dr食品经营许可证)[4]);
+                Assert.Equal("6^C^示范区建设路1号一层", FrmFoodLicenseInfo.Build副本PrintData(form.dr食品经营许可证)[4]);
             }
         }
 

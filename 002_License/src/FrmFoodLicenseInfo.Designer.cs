@@ -629,8 +629,8 @@ namespace License
             this.Name = "FrmFoodLicenseInfo";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "FrmEnforceInfo";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmEnforceInfo_FormClosing);
-            this.Load += new System.EventHandler(this.FrmEnforceInfo_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmFoodLicenseInfo_FormClosing);
+            this.Load += new System.EventHandler(this.FrmFoodLicenseInfo_Load);
             this.gb当事人信息.ResumeLayout(false);
             this.gb当事人信息.PerformLayout();
             this.toolStrip1.ResumeLayout(false);

@@ -110,9 +110,7 @@ namespace License
             // The five-year check runs on the dates as entered. For 变更 and 延续 the switch below
             // overwrites them afterwards. The check compares full DateTime values, time of day
             // included.
-            DateTime yxq = this.dtp有效期至.Value;
-            DateTime qfrq = this.dtp签发日期.Value;
-            if (yxq > qfrq.AddYears(5))
+            if (this.dtp有效期至.Value > this.dtp签发日期.Value.AddYears(5))
             {
                 MessageBox.Show("有效期不能超过5年！", "出错提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -144,7 +142,7 @@ namespace License
                         // Only a new licence that is not saved yet gets a number, derived from the
                         // selected 主体业态 code. A saved one, and all other operations, keep the number.
                         if (dr食品经营许可证.RowState == DataRowState.Added)
-                            dr食品经营许可证.许可证编号 = LicenseInfo.GetFoodLicenseNo((cbb主体业态.SelectedValue).ToString());
+                            dr食品经营许可证.许可证编号 = LicenseInfo.GetFoodLicenseNo(cbb主体业态.SelectedValue.ToString());
                         break;
                     case 许可证管理.变更:
                         this.dtp签发日期.Value = DateTime.Now;
@@ -177,7 +175,7 @@ namespace License
                 dr食品经营许可证.法定代表人 = this.tbx法定代表人.Text;
                 dr食品经营许可证.住所 = this.tbx住所.Text;
                 dr食品经营许可证.经营场所 = this.tbx经营场所.Text;
-                dr食品经营许可证.主体业态编码 = (cbb主体业态.SelectedValue).ToString();
+                dr食品经营许可证.主体业态编码 = cbb主体业态.SelectedValue.ToString();
                 dr食品经营许可证.主体业态 = this.cbb主体业态.Text;
                 dr食品经营许可证.经营项目 = this.tbx经营项目.Text;
                 dr食品经营许可证.有效期至 = this.dtp有效期至.Value;
@@ -200,7 +198,7 @@ namespace License
                     , this.dtp有效期至.Value.ToString("yyyy年M月d日")
                     , SysConfigInfo.CurrentOrgan.信息公开网址);
                 // The category is stored as the radio button's own text. Load matches it back by
-                // text, and BuildPrintData2 compares it with the literals "自有" and "租赁", so
+                // text, and Build副本PrintData compares it with the literals "自有" and "租赁", so
                 // renaming a button breaks both.
                 dr食品经营许可证.外设仓库类别 = this.radioButton1.Checked ? this.radioButton1.Text : (this.radioButton2.Checked ? this.radioButton2.Text : this.radioButton3.Text);
                 dr食品经营许可证.外设仓库名称 = this.tbx外设仓库名称.Text;
@@ -248,7 +246,7 @@ namespace License
             }
         }
 
-        private void FrmEnforceInfo_Load(object sender, EventArgs e)
+        private void FrmFoodLicenseInfo_Load(object sender, EventArgs e)
         {
             this.Text = LicenseManage.ToString();
             switch (LicenseManage)
@@ -354,7 +352,7 @@ namespace License
             this.Close();
         }
 
-        private void FrmEnforceInfo_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmFoodLicenseInfo_FormClosing(object sender, FormClosingEventArgs e)
         {
             // This reverts every unsaved edit on the shared table, including the row fields
             // already assigned in btnOK_Click before a failed save.
@@ -420,10 +418,7 @@ namespace License
                 MessageBox.Show("请先保存，再打印！", "出错提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            var dr = dr食品经营许可证;
-            string[] data = BuildPrintData1(dr);
-
-            BaseUserControl.PrintExcel("301_食品经营许可证正本.xls", data);
+            BaseUserControl.PrintExcel("301_食品经营许可证正本.xls", Build正本PrintData(dr食品经营许可证));
 
 
         }
@@ -432,12 +427,11 @@ namespace License
         /// template layout and must move with it. Dates print as year, month and day separated by
         /// four spaces, without zero padding.
         /// </summary>
-        public static string[] BuildPrintData1(食品经营许可证Row dr)
+        public static string[] Build正本PrintData(食品经营许可证Row dr)
         {
 
 
-            int cellCount = 15;
-            string[] s = new string[cellCount];
+            string[] s = new string[15];
 
             s[0] = "2^C^" + dr.经营者名称;
             s[1] = "3^C^" + dr.社会信用代码;
@@ -457,11 +451,11 @@ namespace License
 
             // One fixed file is overwritten on each print and shared by the original and the
             // duplicate.
-            string m_QRCodeFileName = System.IO.Path.Combine(Application.StartupPath, "FoodQRCode4Print.png");
+            string qrCodeFileName = System.IO.Path.Combine(Application.StartupPath, "FoodQRCode4Print.png");
             Image img = Common.DimCode.Text2Bitmap(dr.二维码);
-            img.Save(m_QRCodeFileName, ImageFormat.Png);
+            img.Save(qrCodeFileName, ImageFormat.Png);
             img.Dispose();
-            s[14] = "10^D^picPhoto," + m_QRCodeFileName + ",114,114";
+            s[14] = "10^D^picPhoto," + qrCodeFileName + ",114,114";
 
             return s;
         }
@@ -473,17 +467,13 @@ namespace License
                 MessageBox.Show("请先保存，再打印！", "出错提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            var dr = dr食品经营许可证;
-            string[] data = BuildPrintData2(dr);
-
-            BaseUserControl.PrintExcel("301_食品经营许可证副本.xls", data);
+            BaseUserControl.PrintExcel("301_食品经营许可证副本.xls", Build副本PrintData(dr食品经营许可证));
 
         }
 
-        public static string[] BuildPrintData2(食品经营许可证Row dr)
+        public static string[] Build副本PrintData(食品经营许可证Row dr)
         {
-            int cellCount = 15;
-            string[] s = new string[cellCount];
+            string[] s = new string[15];
 
             s[0] = "2^C^" + dr.经营者名称;
             s[1] = "3^C^" + dr.社会信用代码;
@@ -505,12 +495,12 @@ namespace License
             s[12] = "12^F^" + dr.签发人;
             s[13] = "13^E^" + dr.签发日期.Year + "    " + dr.签发日期.Month + "    " + dr.签发日期.Day;
 
-            string m_QRCodeFileName = System.IO.Path.Combine(Application.StartupPath, "FoodQRCode4Print.png");
+            string qrCodeFileName = System.IO.Path.Combine(Application.StartupPath, "FoodQRCode4Print.png");
             Image img = Common.DimCode.Text2Bitmap(dr.二维码);
-            img.Save(m_QRCodeFileName, ImageFormat.Png);
+            img.Save(qrCodeFileName, ImageFormat.Png);
             img.Dispose();
             // The duplicate places the QR code at 110×110, against 114×114 on the original.
-            s[14] = "13^D^picPhoto," + m_QRCodeFileName + ",110,110";
+            s[14] = "13^D^picPhoto," + qrCodeFileName + ",110,110";
 
             return s;
         }

@@ -15,8 +15,7 @@ namespace Common
             MultiFormatWriter writer = new MultiFormatWriter();
             // 300 by 300 is the requested image size in pixels.
             com.google.zxing.common.ByteMatrix matrix = writer.encode(strText, BarcodeFormat.QR_CODE, 300, 300);
-            Bitmap bitmap = toBitmap(matrix);
-            return bitmap;
+            return ToBitmap(matrix);
         }
 
         /// <summary>
@@ -46,7 +45,7 @@ namespace Common
             return strText;
         }
 
-        private static Bitmap toBitmap(com.google.zxing.common.ByteMatrix matrix)
+        private static Bitmap ToBitmap(com.google.zxing.common.ByteMatrix matrix)
         {
             int width = matrix.Width;
             int height = matrix.Height;
@@ -57,7 +56,7 @@ namespace Common
                 {
                     // Any matrix value other than -1 is painted black and -1 is painted white. One
                     // cell becomes one pixel, so the bitmap matches the matrix size.
-                    img.SetPixel(x, y, matrix.get_Renamed(x, y) != -1 ? System.Drawing.ColorTranslator.FromHtml("0xFF000000") : System.Drawing.ColorTranslator.FromHtml("0xFFFFFFFF"));
+                    img.SetPixel(x, y, matrix.get_Renamed(x, y) != -1 ? Color.Black : Color.White);
                 }
             }
             return img;

@@ -43,7 +43,7 @@ namespace PPAXSignToolLib
 			// The ComTypes wrapper turns a failing HRESULT into an exception, so a container that
 			// lacks this connection point throws here.
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tmp;
+			m_ConnectionPoint = tmp;
 			// A fresh empty list replaces any earlier one, so helpers held before a repeated Init
 			// are dropped from tracking.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -417,8 +417,8 @@ namespace License
                 // Only remarks stored under the 文书备注 parameter are listed, in 序号 order.
                 foreach (DataRow row in SysConfigInfo._sysdb.自定义参数.Select("参数名 = '" + 自定义参数.文书备注.ToString() + "'", "序号 ASC"))
                 {
-                    BLL.WebService.SysConfig.自定义参数Row sControl = (BLL.WebService.SysConfig.自定义参数Row)row;
-                    menu.Items.Add(sControl.参数值);
+                    BLL.WebService.SysConfig.自定义参数Row remark = (BLL.WebService.SysConfig.自定义参数Row)row;
+                    menu.Items.Add(remark.参数值);
                 }
             }
         }
